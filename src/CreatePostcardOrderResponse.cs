@@ -1,0 +1,30 @@
+namespace WcfServiceLibrary.ContractTypes
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "4.7.3062.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://quaretix.com/account/2013/07/v1")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://quaretix.com/account/2013/07/v1", IsNullable = false)]
+    public class CreatePostcardOrderResponse
+    {
+        private PostcardResponse createPostcardOrderResultField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
+        public PostcardResponse CreatePostcardOrderResult
+        {
+            get
+            {
+                return this.createPostcardOrderResultField;
+            }
+            set
+            {
+                this.createPostcardOrderResultField = value;
+            }
+        }
+    }
+}
