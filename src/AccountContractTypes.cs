@@ -2,6 +2,7 @@
 
 namespace WcfServiceLibrary.ContractTypes {
     using System;
+    using System.Drawing;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "4.7.3062.0")]

@@ -52,5 +52,9 @@ namespace WcfServiceLibrary.ContractTypes
         Cancelled,
 
         UICallback,
+
+        RequireAuthorization,
+
+        SharingViolation,
     }
 }

@@ -10,7 +10,7 @@ namespace WcfServiceLibrary.ContractTypes
     public enum ItemType
     {
 
-        All = 1,
+        All = Folder | File,
 
         Folder = 2,
 

@@ -1,4 +1,5 @@
 namespace WcfServiceLibrary.ContractTypes {    
+    using WcfServiceLibrary.InsightAccount;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "4.7.3062.0")]

@@ -1,6 +1,7 @@
 namespace WcfServiceLibrary.ContractTypes
 {
     using System.Xml.Serialization;
+    using WcfServiceLibrary.InsightAccount;
 
     /// <remarks/>
     [System.SerializableAttribute()]

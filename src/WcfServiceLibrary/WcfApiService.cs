@@ -15,6 +15,8 @@ namespace WcfServiceLibrary
     using System.IO.Pipes;
     using WcfServiceLibrary.Services;
     using ZoneramaLib;
+    using WcfServiceLibrary.ContractTypes;
+    using RotateFlipType = System.Drawing.RotateFlipType;
 
     [InstanceProviderBehavior]
     [ServiceBehavior(
