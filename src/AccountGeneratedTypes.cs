@@ -68,6 +68,8 @@ namespace WcfServiceLibrary.ContractTypes {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://quaretix.com/insight/account/2013/07/v1")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://quaretix.com/insight/account/2013/07/v1", IsNullable=true)]
     public enum NotificationDestinations {
+
+        Unknown,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "4.7.3062.0")]
@@ -75,6 +77,8 @@ namespace WcfServiceLibrary.ContractTypes {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://quaretix.com/insight/account/2013/07/v1")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://quaretix.com/insight/account/2013/07/v1", IsNullable=true)]
     public enum CustomerTypes {
+
+        Unknown,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "4.7.3062.0")]
@@ -82,6 +86,8 @@ namespace WcfServiceLibrary.ContractTypes {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://quaretix.com/insight/account/2013/07/v1")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://quaretix.com/insight/account/2013/07/v1", IsNullable=true)]
     public enum AccountStates {
+
+        Unknown,
     }
 
 }
