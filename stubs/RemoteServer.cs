@@ -52,6 +52,11 @@ namespace RemoteStub
             new Thread(Listen) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// The Accept-Language of the last request to a service.
+        /// </summary>
+        public string LastCulture { get; private set; }
+
         public void SetFacebookLink(string token, bool linked)
         {
             lock (accounts)
@@ -99,6 +104,7 @@ namespace RemoteStub
                     Write(context, 200, "application/xml", xml.ToString());
                     return;
                 }
+                LastCulture = request.Headers["Accept-Language"];
                 var owner = accounts.SingleOrDefault(a => "Bearer " + a.Token == request.Headers["Authorization"]);
                 if (owner == null)
                     throw new RemoteException(ErrorCode.InvalidToken, "Unknown access token.");

@@ -2,6 +2,7 @@ namespace BackEnd.Tests
 {
     using RemoteStub;
     using System;
+    using System.Collections.Generic;
     using System.Configuration;
     using System.IO;
     using System.ServiceModel;
@@ -24,12 +25,23 @@ namespace BackEnd.Tests
             host = Program.Start(address);
         }
 
+        readonly List<ICommunicationObject> sessions = new List<ICommunicationObject>();
+
         /// <summary>
-        /// A client session of its own, not signed in.
+        /// A client session of its own, not signed in; CloseSessions ends it.
         /// </summary>
         public IWcfApiService Open()
         {
-            return new ChannelFactory<IWcfApiService>(Program.CreateBinding(), address).CreateChannel();
+            var client = new ChannelFactory<IWcfApiService>(Program.CreateBinding(), address).CreateChannel();
+            sessions.Add((ICommunicationObject)client);
+            return client;
+        }
+
+        public void CloseSessions()
+        {
+            foreach (var session in sessions)
+                session.Abort();
+            sessions.Clear();
         }
 
         /// <summary>
@@ -44,6 +56,7 @@ namespace BackEnd.Tests
 
         public void Dispose()
         {
+            CloseSessions();
             host.Close();
             Remote.Dispose();
         }
