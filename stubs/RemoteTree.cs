@@ -239,10 +239,10 @@ namespace RemoteStub
                 target.Data = source.Data;
                 return Changed(target);
             }
-            var node2 = move ? source : source.Clone(target, true);
-            node2.Parent = target;
-            target.Children.Add(node2);
-            return node2.Item;
+            var child = move ? source : source.Clone(target, true);
+            child.Parent = target;
+            target.Children.Add(child);
+            return child.Item;
         }
 
         public Item Copy(string[] src, string[] dst) => CopyOrMove(src, dst, false, false);

@@ -36,7 +36,7 @@ namespace BackEnd.Tests
         /// <summary>
         /// A new folder of its own under the service's top.
         /// </summary>
-        static string[] NewFolder(IWcfApiService client, string service)
+        internal static string[] NewFolder(IWcfApiService client, string service)
         {
             var folder = client.CreateFolder(new[] { service }, "Folder " + Guid.NewGuid().ToString("N"));
             Assert.True(folder.IsOK, folder.ToString());

@@ -28,11 +28,6 @@ namespace BackEnd.Tests
             backEnd.CloseSessions();
         }
 
-        string[] NewFolder(IWcfApiService client, string service)
-        {
-            return new[] { service, client.CreateFolder(new[] { service }, "Folder " + Guid.NewGuid().ToString("N")).Result.Id };
-        }
-
         [Fact]
         public void Init_MapsAnUnknownCultureToEnglishAndRefusesAWrongToken()
         {
@@ -50,7 +45,7 @@ namespace BackEnd.Tests
         public void SetChanges_HoldsTheChangeNumberUntilTheLastRunning()
         {
             var client = backEnd.SignIn();
-            var folder = NewFolder(client, "Cloud");
+            var folder = JobTests.NewFolder(client, "Cloud");
             var number = client.Get(folder).ChangeNumber;
             client.SetChanges(ChangesState.Paused);
             client.SetChanges(ChangesState.Paused);
@@ -73,7 +68,7 @@ namespace BackEnd.Tests
         public void PessimisticTransaction_HoldsChangesUntilCommitAndDropsThemOnRollback()
         {
             var client = backEnd.SignIn();
-            var folder = NewFolder(client, "MobilePhotos");
+            var folder = JobTests.NewFolder(client, "MobilePhotos");
             var number = client.Enum(folder, ItemType.All).ChangeNumber;
 
             Assert.True(client.BeginTrans(folder, TransType.Pessimistic).IsOK);
@@ -95,7 +90,7 @@ namespace BackEnd.Tests
         public void Images_NeverEnlargedKeepTheirFormatAndMustBeImages()
         {
             var client = backEnd.SignIn();
-            var folder = NewFolder(client, "Cloud");
+            var folder = JobTests.NewFolder(client, "Cloud");
             var png = JobTests.Png(30, 10);
             var file = Helper.PathAdd(folder, client.CreateFile(folder, "a.png", png).Result.Id);
             Assert.Equal(png, client.GetImage(file, 300, 300).Result);
@@ -118,7 +113,7 @@ namespace BackEnd.Tests
         public void Pipe_EndingEarlyAnswersAborted()
         {
             var client = backEnd.SignIn();
-            var folder = NewFolder(client, "Zonerama");
+            var folder = JobTests.NewFolder(client, "Zonerama");
             var response = JobTests.WritePipe(new byte[] { 1, 2 }, 10, pipe => client.Pipe_CreateFile(folder, "a.jpg", pipe));
             Assert.Equal(ErrorCode.Cancelled, response.Error.Code);
             Assert.Empty(client.Enum(folder, ItemType.All).Result);
@@ -128,7 +123,7 @@ namespace BackEnd.Tests
         public void LocalFile_LockedByAWriterAnswersSharingViolation()
         {
             var client = backEnd.SignIn();
-            var folder = NewFolder(client, "Cloud");
+            var folder = JobTests.NewFolder(client, "Cloud");
             var file = Helper.PathAdd(folder, client.CreateFile(folder, "a.jpg", new byte[] { 1 }).Result.Id);
             var local = Path.GetTempFileName();
             using (File.Open(local, FileMode.Open, FileAccess.ReadWrite, FileShare.None))

@@ -8,6 +8,7 @@ namespace WcfServiceLibrary
     /// </summary>
     public class Logger
     {
+        static readonly object sync = new object();
         static bool console = false;
         static readonly string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs");
 
@@ -31,7 +32,7 @@ namespace WcfServiceLibrary
         void Append(string level, string message)
         {
             var line = $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} {level} {message}";
-            lock (folder)
+            lock (sync)
             {
                 Directory.CreateDirectory(folder);
                 File.AppendAllText(Path.Combine(folder, (string.IsNullOrEmpty(LogId) ? "WcfApiService" : LogId) + ".log"), line + Environment.NewLine);

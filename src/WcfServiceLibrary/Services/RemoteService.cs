@@ -59,7 +59,7 @@ namespace WcfServiceLibrary.Services
 
         public Response OnError(Exception error, string[] path)
         {
-            if (!(error is WebException) || !(((WebException)error).Response is HttpWebResponse answer))
+            if (!((error as WebException)?.Response is HttpWebResponse answer))
                 return null;
             using (var reader = new StreamReader(answer.GetResponseStream()))
             {
