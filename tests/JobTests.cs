@@ -120,9 +120,10 @@ namespace BackEnd.Tests
             var file = client.CreateFile(folder, "Photo.jpg", new byte[] { 1, 2 }).Result;
 
             Assert.Equal("Photo.jpg", client.Get(Helper.PathAdd(folder, file.Id)).Result.DisplayName);
+            Assert.Equal(new[] { file.Id }, client.Find(folder, "PHOTO.JPG", ItemType.All).Result.Select(a => a.Id));
+            Assert.Equal(new[] { sub.Id }, client.Enum(folder, ItemType.Folder).Result.Select(a => a.Id));
             Assert.Equal(new[] { sub.Id, file.Id }, client.Enum(folder, ItemType.All).Result.Select(a => a.Id));
             Assert.Equal(new[] { file.Id }, client.Enum(folder, ItemType.File).Result.Select(a => a.Id));
-            Assert.Equal(new[] { file.Id }, client.Find(folder, "PHOTO.JPG", ItemType.All).Result.Select(a => a.Id));
         }
 
         [Fact]

@@ -63,17 +63,19 @@ namespace BackEnd.Tests
     public class CacheTests
     {
         [Fact]
-        public void EnumAnswersOnlyAListingThatAMissOpened()
+        public void EnumAnswersOnlyAStoredFullListing()
         {
             var cache = new Cache();
             var folder = new[] { "Cloud", "f" };
-            cache.Add(Helper.PathAdd(folder, "lone"), new Item { Id = "lone" });
             Assert.Null(cache.Enum(folder));
+            cache.Add(Helper.PathAdd(folder, "found"), new Item { Id = "found" });
             Assert.Null(cache.Enum(folder));
+            Assert.Equal("found", cache.Get(Helper.PathAdd(folder, "found")).Id);
 
-            cache.Add(Helper.PathAdd(folder, "b"), new Item { Id = "b", Index = 1 });
-            cache.Add(Helper.PathAdd(folder, "a"), new Item { Id = "a", Index = 0 });
+            cache.Add(folder, new[] { new Item { Id = "b", Index = 1 }, new Item { Id = "a", Index = 0 } });
             Assert.Equal(new[] { "a", "b" }, cache.Enum(folder).Select(a => a.Id));
+            cache.Add(new[] { "Cloud", "empty" }, new Item[0]);
+            Assert.Empty(cache.Enum(new[] { "Cloud", "empty" }));
         }
 
         [Fact]
@@ -82,8 +84,7 @@ namespace BackEnd.Tests
             var cache = new Cache();
             var folder = new[] { "Cloud", "f" };
             var sub = Helper.PathAdd(folder, "sub");
-            cache.Enum(folder);
-            cache.Add(sub, new Item { Id = "sub" });
+            cache.Add(folder, new[] { new Item { Id = "sub" } });
             cache.Add(Helper.PathAdd(sub, "x"), new Item { Id = "x" });
             cache.Add(new[] { "Cloud", "f2" }, new Item { Id = "f2" });
 

@@ -5,8 +5,8 @@ namespace WcfServiceLibrary
 
     /// <summary>
     /// Items and folder listings shared by all sessions.
-    /// A listing is opened by a miss in Enum and filled by the Adds of its children that follow,
-    /// so a lone Get, Copy or Move of a child never makes Enum answer with a partial listing.
+    /// A listing is stored only whole, by Add(path, items) after a full Enum,
+    /// so the items of a Get, Copy, Move, Find or a filtered Enum never make Enum answer with a partial listing.
     /// </summary>
     public class Cache
     {
@@ -36,18 +36,25 @@ namespace WcfServiceLibrary
         }
 
         /// <summary>
-        /// The folder's children in Index order, or null when the listing is not known.
+        /// Stores the folder's full listing and its children.
+        /// </summary>
+        public void Add(string[] path, Item[] children)
+        {
+            lock (items)
+            {
+                foreach (var child in children)
+                    items[Key(Helper.PathAdd(path, child.Id))] = child;
+                listings[Key(path)] = new HashSet<string>(children.Select(a => Key(Helper.PathAdd(path, a.Id))));
+            }
+        }
+
+        /// <summary>
+        /// The folder's children in Index order, or null when no full listing is stored.
         /// </summary>
         public Item[] Enum(string[] path)
         {
             lock (items)
-            {
-                var key = Key(path);
-                if (listings.TryGetValue(key, out var listing) && listing.Count > 0)
-                    return listing.Select(a => items[a]).OrderBy(a => a.Index).ToArray();
-                listings[key] = new HashSet<string>();
-                return null;
-            }
+                return listings.TryGetValue(Key(path), out var listing) ? listing.Select(a => items[a]).OrderBy(a => a.Index).ToArray() : null;
         }
 
         /// <summary>

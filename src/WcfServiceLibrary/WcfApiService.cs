@@ -355,6 +355,8 @@ namespace WcfServiceLibrary
                     Helper.Validate(item);
                     Cache.Add(Helper.PathAdd(path, item.Id), item);
                 }
+                if (filter == ItemType.All)
+                    Cache.Add(path, response.Result);
                 return (Response<Item[]>)OnResponse(response, path);
             }
             catch (Exception ex)
