@@ -72,7 +72,10 @@ namespace BackEnd.Tests
             Assert.Null(cache.Enum(folder));
             Assert.Equal("found", cache.Get(Helper.PathAdd(folder, "found")).Id);
 
-            cache.Add(folder, new[] { new Item { Id = "b", Index = 1 }, new Item { Id = "a", Index = 0 } });
+            var children = new[] { new Item { Id = "b", Index = 1 }, new Item { Id = "a", Index = 0 } };
+            foreach (var child in children)
+                cache.Add(Helper.PathAdd(folder, child.Id), child);
+            cache.Add(folder, children);
             Assert.Equal(new[] { "a", "b" }, cache.Enum(folder).Select(a => a.Id));
             cache.Add(new[] { "Cloud", "empty" }, new Item[0]);
             Assert.Empty(cache.Enum(new[] { "Cloud", "empty" }));
@@ -84,7 +87,8 @@ namespace BackEnd.Tests
             var cache = new Cache();
             var folder = new[] { "Cloud", "f" };
             var sub = Helper.PathAdd(folder, "sub");
-            cache.Add(folder, new[] { new Item { Id = "sub" } });
+            cache.Add(sub, new Item { Id = "sub" });
+            cache.Add(folder, new[] { cache.Get(sub) });
             cache.Add(Helper.PathAdd(sub, "x"), new Item { Id = "x" });
             cache.Add(new[] { "Cloud", "f2" }, new Item { Id = "f2" });
 

@@ -36,16 +36,12 @@ namespace WcfServiceLibrary
         }
 
         /// <summary>
-        /// Stores the folder's full listing and its children.
+        /// Stores the folder's full listing; each child is stored by Add(path, item) before.
         /// </summary>
         public void Add(string[] path, Item[] children)
         {
             lock (items)
-            {
-                foreach (var child in children)
-                    items[Key(Helper.PathAdd(path, child.Id))] = child;
                 listings[Key(path)] = new HashSet<string>(children.Select(a => Key(Helper.PathAdd(path, a.Id))));
-            }
         }
 
         /// <summary>
