@@ -416,11 +416,24 @@ namespace BackEnd.Tests
             closing.BeginTrans(folder, TransType.Optimistic);
             var created = Helper.PathAdd(folder, closing.CreateFolder(folder, "in transaction").Result.Id);
 
-            ((ICommunicationObject)closing).Close();
+            Close(closing, instances);
+            Assert.Equal(ErrorCode.NotFound, client.Get(created).Error.Code);
+
+            // Another session of the account rolls the remote's transaction back: the closing session's rollback
+            // is refused, and the back end goes on serving.
+            closing = backEnd.SignIn();
+            Assert.True(closing.BeginTrans(folder, TransType.Optimistic).IsOK);
+            Assert.True(client.Rollback(folder).IsOK);
+            Close(closing, instances);
+            Assert.True(backEnd.SignIn().Enum(new[] { "Cloud" }, ItemType.All).IsOK);
+        }
+
+        static void Close(IWcfApiService session, long instances)
+        {
+            ((ICommunicationObject)session).Close();
             for (int i = 0; i < 50 && Interlocked.Read(ref WcfApiService.Instances) > instances; i++)
                 Thread.Sleep(100);
             Assert.Equal(instances, Interlocked.Read(ref WcfApiService.Instances));
-            Assert.Equal(ErrorCode.NotFound, client.Get(created).Error.Code);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 namespace WcfServiceLibrary.Services
 {
+    using System;
     using System.Net;
 
     public class CloudService : RemoteService
@@ -20,12 +21,20 @@ namespace WcfServiceLibrary.Services
         }
 
         /// <summary>
-        /// The session ends: an open transaction is rolled back.
+        /// The session ends: an open transaction is rolled back. A rollback that fails is logged, not thrown:
+        /// this runs in the session's InstanceContext.Closed handler, where an exception ends the whole back end.
         /// </summary>
         public void OnClose()
         {
-            if (Transaction != null)
-                Rollback();
+            try
+            {
+                if (Transaction != null)
+                    Rollback();
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"Cloud rollback at the session's end: {ex.Message}");
+            }
         }
     }
 }
