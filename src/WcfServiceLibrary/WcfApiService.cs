@@ -594,7 +594,7 @@ namespace WcfServiceLibrary
                 Item item = null;
                 var r = _get(path);
                 if (r.Error != null)
-                    return r;
+                    return (Response<Item>)OnResponse(r, path);
                 item = r.Result;
                 var response = GetService(path).UpdateImage(Helper.PathForService(path), rotateFlip, isAdobeRgb);
                 if (response.Error == null && item.Version != response.Result.Version) //ak sa nezmenilo, iba sa POSTnulo, tak ani cache ani change
