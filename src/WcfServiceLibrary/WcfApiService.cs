@@ -1064,7 +1064,7 @@ namespace WcfServiceLibrary
                         bytes = Helper.Download(id);
                         Helper.Lock(icons, () =>
                         {
-                            icons.Add(id, bytes);
+                            icons[id] = bytes;
                         });
                     }
                 }
