@@ -64,7 +64,7 @@ namespace WcfServiceLibrary.Services
             using (var reader = new StreamReader(answer.GetResponseStream()))
             {
                 Response response = JsonConvert.DeserializeObject<Response<object>>(reader.ReadToEnd());
-                if (response.Error?.Code == ErrorCode.InvalidToken)
+                if (response?.Error?.Code == ErrorCode.InvalidToken)
                     valid = false;
                 return response;
             }
