@@ -1075,7 +1075,7 @@ namespace WcfServiceLibrary
                 return (Response<byte[]>)OnError(ex, null);
             }
         }
-        public static bool OffineMode = false;
+        public static bool OfflineMode = false;
         public Response Commit(string[] path)
         {
             try
@@ -1166,7 +1166,7 @@ namespace WcfServiceLibrary
 
         public void SetOfflineMode(bool value)
         {
-            OffineMode = value;
+            OfflineMode = value;
         }
 
         public Response Init(string culture, string accessToken, string deviceId, string logId)

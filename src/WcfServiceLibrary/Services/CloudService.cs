@@ -16,7 +16,7 @@ namespace WcfServiceLibrary.Services
         /// </summary>
         public static void CheckNetworkErrors()
         {
-            if (WcfApiService.OffineMode)
+            if (WcfApiService.OfflineMode)
                 throw new WebException("The Cloud is offline.", WebExceptionStatus.ConnectFailure);
         }
 
