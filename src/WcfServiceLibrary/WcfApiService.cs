@@ -234,7 +234,7 @@ namespace WcfServiceLibrary
                     {
                         RequireAuthorization[zaid] = DateTime.Now;
                     });
-                    Changes.Add((string[])null, ItemType.Folder, ChangeType.UnknownAll);
+                    Changes.Add(null, ItemType.Folder, ChangeType.UnknownAll);
                 }
             }
             OnExecuted(response.ToString());
@@ -257,7 +257,7 @@ namespace WcfServiceLibrary
             {
                 RequireAuthorization[zaid] = DateTime.Now;
             });
-            Changes.Add((string[])null, ItemType.Folder, ChangeType.UnknownAll);
+            Changes.Add(null, ItemType.Folder, ChangeType.UnknownAll);
 
             OnExecuted($"=OK()");
         }
