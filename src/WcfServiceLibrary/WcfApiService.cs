@@ -974,10 +974,9 @@ namespace WcfServiceLibrary
                 {
                     if (dst.Last() == response.Result.Id)
                     {
-                        var p = dst;
                         Helper.Validate(response.Result);
-                        Changes_Add(p, itemType, ChangeType.Merge);
-                        Cache.Add(p, response.Result);
+                        Changes_Add(dst, itemType, ChangeType.Merge);
+                        Cache.Add(dst, response.Result);
                     }
                     else
                     {
@@ -1012,10 +1011,9 @@ namespace WcfServiceLibrary
                 {
                     if (dst.Last() == response.Result.Id)
                     {
-                        var p = dst;
                         Changes_Add(src, itemType, ChangeType.Delete);
-                        Changes_Add(p, itemType, ChangeType.Merge);
-                        Cache.Add(p, response.Result);
+                        Changes_Add(dst, itemType, ChangeType.Merge);
+                        Cache.Add(dst, response.Result);
                     }
                     else
                     {
